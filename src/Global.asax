@@ -1,0 +1,1 @@
+<%@ Application Inherits="MvcDemo1.MvcApplication" Language="C#" %>
