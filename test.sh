@@ -24,12 +24,11 @@ expect()
     local name=$1 pattern
     shift
     for pattern in "$@"; do
-        if [[ $pattern == !* ]] && grep -q -E -- "${pattern:1}" <<< "$answer" ||
-           [[ $pattern != !* ]] && ! grep -q -E -- "$pattern" <<< "$answer"; then
-            failed=$((failed + 1))
-            echo "FAIL: $name: $pattern"
-            return
-        fi
+        if [[ $pattern == !* ]]; then
+            ! grep -q -E -- "${pattern:1}" <<< "$answer"
+        else
+            grep -q -E -- "$pattern" <<< "$answer"
+        fi || { failed=$((failed + 1)); echo "FAIL: $name: $pattern"; return; }
     done
     passed=$((passed + 1))
     echo "ok: $name"
@@ -53,6 +52,20 @@ get /Home/PlainText
 expect "PlainText is text/plain" '^Content-Type: text/plain' '^This string is going to appear!$'
 get /Home/GetXML
 expect "GetXML is text/xml" '^Content-Type: text/xml' '^<root><node>1</node><node>2</node></root>$'
+
+get /
+expect "home page links each page" '<title>MvcDemo1</title>' '<h2>MvcDemo1</h2>' 'href="/Home/Static"' 'href="/Basic"' 'href="/Person"'
+get /Home/Static
+expect "Static renders its view" '<title>Static</title>' '<p>This page holds static markup only.</p>'
+get /Home/UsePartialView
+expect "UsePartialView renders the partial" '<h2>Using a partial view</h2>' 'comes from the partial view'
+get /Home/FileContent
+expect "FileContent sends the HTML page" '^Content-Type: text/html' 'sent by the FileContent action'
+get /Home/ImageContent -o /dev/null -w '%{content_type}'
+answer+=$(curl -s "$base/Home/ImageContent" | od -An -tx1 -N3)
+expect "ImageContent sends a JPEG" '^image/jpeg ff d8 ff$'
+get /Person/Edit
+expect "a throwing action shows the Error view" '^HTTP/1.1 500' 'Sorry, an error occurred'
 
 echo "$passed passed, $failed failed"
 [ "$failed" -eq 0 ]
