@@ -67,5 +67,28 @@ expect "ImageContent sends a JPEG" '^image/jpeg ff d8 ff$'
 get /Person/Edit
 expect "a throwing action shows the Error view" '^HTTP/1.1 500' 'Sorry, an error occurred'
 
+get /Person/Create -d 'ID=1&Name=Ann&Age=30&AdditionalInfo=likes+tea'
+expect "create redirects to the list" '^HTTP/1.1 302' '^Location: /Person'
+get /Person/Create -d 'ID=2&Name=Bob&Age=40'
+get /Person/Create -d 'ID=3&Name=&Age=5&AdditionalInfo=kept'
+expect "create shows the form again on errors" 'Name is required' 'Must be between 15 and 100' 'name="Age" type="text" value="5"' 'value="kept"'
+get /Person
+expect "list shows the persons" '<title>Person list</title>' '<h2>Person list</h2>' '<td>Ann</td>' '<td>Bob</td>' '!<td>3</td>'
+get "$(grep -o -E '/Person/Details/1[^"]*' <<< "$answer" | sed 's/&amp;/\&/g')"
+expect "details through the list's link" 'ID: 1' 'Name: Ann' 'Age: 30' 'AdditionalInfo: likes tea'
+get /Person/Edit/1
+expect "edit shows the person" 'ID: 1' 'value="Ann"' 'value="30"' 'value="likes tea"'
+get /Person/Edit/99
+expect "edit of an unknown id is blank" 'ID: 0' 'name="Name" type="text" value=""'
+get /Person/Edit/2 -d 'Name=&Age=40'
+expect "edit shows the form again on errors" 'Name is required'
+get /Person/Edit/1 -d 'Name=Anna&Age=31'
+get /Person
+expect "edit changes the person" '<td>Anna</td>' '<td>31</td>' '!<td>Ann</td>' '<td>Bob</td>'
+get /Person/Delete/1
+expect "delete redirects to the list" '^Location: /Person'
+get /Person
+expect "delete removes only that person" '!<td>Anna</td>' '<td>Bob</td>'
+
 echo "$passed passed, $failed failed"
 [ "$failed" -eq 0 ]
