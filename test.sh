@@ -35,7 +35,7 @@ expect()
 }
 
 for i in $(seq 120); do
-    curl -s -o /dev/null "$base/Basic" && break
+    curl -sf -o /dev/null "$base/Basic" && break
     sleep 1
 done
 
