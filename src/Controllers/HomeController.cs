@@ -38,7 +38,7 @@ namespace MvcDemo1.Controllers
                 "<br/>Server: " + HttpUtility.HtmlEncode(Server.MachineName) +
                 "<br/>Script timeout: " + Server.ScriptTimeout +
                 "<br/>User IP: " + HttpUtility.HtmlEncode(Request.UserHostAddress) +
-                "<br/>Preferred language: " + HttpUtility.HtmlEncode(Request.UserLanguages[0]) +
+                "<br/>Preferred language: " + HttpUtility.HtmlEncode(Request.UserLanguages?[0]) +
                 "<br/>Browser: " + HttpUtility.HtmlEncode(Request.UserAgent) +
                 "<br/>Raw URL: " + HttpUtility.HtmlEncode(Request.RawUrl) +
                 "<br/>Http Method: " + HttpUtility.HtmlEncode(Request.HttpMethod) +
@@ -59,7 +59,7 @@ namespace MvcDemo1.Controllers
         public string UseParameters(string id, string name, string controller, string action)
         {
             return
-                "Id = " + HttpUtility.HtmlEncode(id.ToString()) +
+                "Id = " + HttpUtility.HtmlEncode(id) +
                 "<br/>Name = " + HttpUtility.HtmlEncode(name) +
                 "<br/>Controller = " + HttpUtility.HtmlEncode(controller) +
                 "<br/>Action = " + HttpUtility.HtmlEncode(action);

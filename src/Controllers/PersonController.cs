@@ -17,7 +17,8 @@ namespace MvcDemo1.Controllers
         public ActionResult Index()
         {
             ViewData["header"] = "Person list";
-            return View(persons);
+            lock (persons)
+                return View(persons.ToArray());
         }
 
         public ActionResult Create()
@@ -33,7 +34,8 @@ namespace MvcDemo1.Controllers
             if (ModelState.IsValid == false)
                 return View("Create", p);
 
-            persons.Add(p);
+            lock (persons)
+                persons.Add(p);
             // Redirecting after the post keeps a browser refresh from adding the person twice.
             return RedirectToAction("Index");
         }
@@ -52,6 +54,7 @@ namespace MvcDemo1.Controllers
             // last match wins.
             Person p = new Person();
 
+            lock (persons)
             foreach (Person x in persons)
             {
                 if (x.ID == id)
@@ -72,6 +75,7 @@ namespace MvcDemo1.Controllers
                 return View("Edit", p);
 
             // Every entry with a matching ID is updated.
+            lock (persons)
             foreach (Person x in persons)
             {
                 if (x.ID == p.ID)
@@ -86,6 +90,7 @@ namespace MvcDemo1.Controllers
 
         public ActionResult Delete(int id)
         {
+            lock (persons)
             foreach (Person p in persons)
             {
                 if (p.ID == id)
