@@ -4,10 +4,9 @@
 set -u
 cd "$(dirname "$0")"
 export PORT=${PORT:-8090}
-log=$(mktemp)
-./start.sh > "$log" 2>&1 &
+./start.sh > /dev/null &
 site=$!
-trap 'kill $site; wait $site; rm -f "$log"' EXIT
+trap 'kill $site; wait $site' EXIT
 base=http://127.0.0.1:$PORT
 passed=0
 failed=0
