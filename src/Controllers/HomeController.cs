@@ -32,8 +32,7 @@ namespace MvcDemo1.Controllers
         /// </summary>
         public string GetContextInfo()
         {
-            string s = string.Empty;
-            s = "User: " +
+            return "User: " +
                 HttpUtility.HtmlEncode(User.Identity.Name) +
                 "<br/>Server: " + HttpUtility.HtmlEncode(Server.MachineName) +
                 "<br/>Script timeout: " + Server.ScriptTimeout +
@@ -48,8 +47,6 @@ namespace MvcDemo1.Controllers
                 "<br/>Session mode: " + Session.Mode +
                 "<br/>Session cookie mode: " + Session.CookieMode + 
                 "<br/>";
-
-            return s;
         }
 
         /// <summary>
